@@ -385,6 +385,8 @@ namespace stmp4
                 if (dtChannels.Rows.Count == 0)
                 {
                     addDetailMessage("No updates available", "");
+                    onCompletion();
+                    setProgressStatus("Channel update completed.");
                     return;
                 }
                 addDetailMessage("Updates Available", "" + dtChannels.Rows.Count);
