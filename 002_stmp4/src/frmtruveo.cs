@@ -207,6 +207,7 @@ namespace stmp4
                 reader.DtdProcessing = DtdProcessing.Ignore;
 
                 m_docResponse.Load(reader);
+                reader.Close();
 
                 if (!m_docResponse.HasChildNodes)
                 {

@@ -56,9 +56,6 @@ namespace stmp4.Tests
         public static void UseProxy(int port)
         {
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
-            // The stand-in runs in this process, where Mono frees a finished connection
-            // too late for the default limit of two connections a proxy.
-            ServicePointManager.DefaultConnectionLimit = 100;
         }
 
         public static RegistryKey Key()
