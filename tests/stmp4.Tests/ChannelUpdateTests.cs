@@ -28,8 +28,8 @@ namespace stmp4.Tests
             form.Show();
             Button update = TestEnv.Get<Button>(form, "cmdUpdate");
             update.PerformClick();
-            TestEnv.WaitFor(() => update.Text == "Close");
-            Assert.Equal("Channel update completed.", TestEnv.Get<Label>(form, "lblProgressStatus").Text);
+            TestEnv.WaitFor(() => TestEnv.Get<Label>(form, "lblProgressStatus").Text == "Channel update completed.");
+            Assert.Equal("Close", update.Text);
             return form;
         }
 
