@@ -37,12 +37,13 @@ namespace stmp4
             try
             {
                 // If the file is missing or locked, the catch logs the error and the method
-                // returns null instead of a table. The file stays open if a later step throws.
+                // returns null instead of a table.
                 FileStream file = File.Open( getDBPath(), FileMode.Open );
                 // The cast to int limits the file size to int.MaxValue bytes. A single Read call
                 // is assumed to fill the whole array.
                 byte[] bytes = new byte[(int)file.Length];
                 file.Read(bytes, 0, bytes.Length );
+                file.Close();
 
                 String strData = Encoding.UTF8.GetString( bytes );
 
@@ -66,8 +67,6 @@ namespace stmp4
                 // the position goes back to 0.
                 stream.Seek( 0, SeekOrigin.Begin );                 // need to reset pointer back to start
                 dtbChannels.ReadXml( stream );
-
-                file.Close();
             }
             catch ( System.Exception ex )
             {
@@ -116,8 +115,14 @@ namespace stmp4
                 // write can leave a truncated database.
                 FileStream file = File.Open( getDBPath(), FileMode.Create );
                 byte[] bytes = Encoding.UTF8.GetBytes( strChannels );
-                file.Write( bytes, 0, bytes.Length );
-                file.Close();
+                try
+                {
+                    file.Write( bytes, 0, bytes.Length );
+                }
+                finally
+                {
+                    file.Close();
+                }
             }
             catch ( System.Exception ex )
             {

@@ -100,6 +100,7 @@ namespace stmp4
                 {
                     isdownloadcompleted = (string)key.GetValue("fdc");
                     returnvalue = !(isdownloadcompleted == "1");
+                    key.Close();
                 }
             }
             catch (Exception e)
@@ -126,6 +127,7 @@ namespace stmp4
                 {
                     // set the key
                     key.SetValue("fdc", "1");
+                    key.Close();
                 }
             }            
             catch (Exception e)
@@ -157,12 +159,14 @@ namespace stmp4
                         RegistryKey key = Registry.CurrentUser.OpenSubKey(Properties.Settings.Default.registrykey, true);
 
                         key.SetValue("lastFullUpdate", System.DateTime.Now.ToString());
+                        key.Close();
                         lblMsg.Text = "Channel list updated successfully! Please choose \"Close\" to continue";
                         this.fileDownloaded = true;
                     }
                     catch (Exception ex)
                     {
                         m_logger.logException(ex);
+                        lblMsg.Text = "We could not download the latest updates at this time, please try later.";
                         this.fileDownloaded = false;
                         this.downloadAborted = true;
                     }
@@ -180,6 +184,9 @@ namespace stmp4
                 this.fileDownloaded = false;
                 this.downloadAborted = true;
             }
+
+            // the temporary file is not needed any more
+            File.Delete(this.m_tempFile);
         }
 
         void m_downloader_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
@@ -196,6 +203,8 @@ namespace stmp4
 
         private void frmFirstUpdate_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // a download still in progress is cancelled, so it does not replace the database once the form is closed
+            this.m_downloader.CancelAsync();
         }
 
         private void cmdChat_Click(object sender, EventArgs e)

@@ -119,6 +119,7 @@ namespace stmp4
                     {
                         lastupdatestamp = -1;
                     }
+                    key.Close();
                 }
 
                 Service s = new stmp4.updateservice.Service();
@@ -173,6 +174,7 @@ namespace stmp4
                 {
                     // set the key
                     key.SetValue("lastFullUpdate", System.DateTime.Now.ToString());
+                    key.Close();
                 }
             }            
             catch (Exception e)
@@ -207,6 +209,7 @@ namespace stmp4
                     catch (Exception ex)
                     {
                         m_logger.logException(ex);
+                        lblMsg.Text = "We could not download the latest updates at this time, please try later.";
                         this.fileDownloaded = false;
                         this.downloadAborted = true;
                     }
@@ -224,6 +227,9 @@ namespace stmp4
                 this.fileDownloaded = false;
                 this.downloadAborted = true;
             }
+
+            // the temporary file is not needed any more
+            File.Delete(this.m_tempFile);
         }
 
         void m_downloader_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
@@ -240,6 +246,8 @@ namespace stmp4
 
         private void frmFirstUpdate_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // a download still in progress is cancelled, so it does not replace the database once the form is closed
+            this.m_downloader.CancelAsync();
         }
 
         private void cmdChat_Click(object sender, EventArgs e)

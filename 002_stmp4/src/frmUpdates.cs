@@ -463,6 +463,7 @@ namespace stmp4
                 m_debugLog.logMessage("Message while applying updates");
                 m_debugLog.logMessage(response);
                 m_debugLog.logException(ex);
+                throw;
             }
         }
 
@@ -494,6 +495,7 @@ namespace stmp4
             {
                 m_debugLog.logMessage("Message while adding to list."); 
                 m_debugLog.logException(ex);
+                throw;
             }
         }
 
@@ -529,6 +531,7 @@ namespace stmp4
             {
                 m_debugLog.logMessage("Message while updating list.");
                 m_debugLog.logException(ex);
+                throw;
             }
         }
 
@@ -549,11 +552,18 @@ namespace stmp4
             {
                 m_debugLog.logMessage("Message while removing from list.");
                 m_debugLog.logException(ex);
+                throw;
             }
         }
 
         private void frmUpdates_FormClosed(object sender, FormClosedEventArgs e)
         {
+            try
+            {
+                m_updateThread.Abort();
+            }
+            catch (Exception)
+            { }
             if (m_updatedChannels == true)
             {
                 m_tblChannels.AcceptChanges();

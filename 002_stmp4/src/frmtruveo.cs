@@ -233,7 +233,7 @@ namespace stmp4
                         }
                         else
                         {
-                            lblNav.Text = "Viewing " + ((int)(m_index + 1)) + " To " + ((int)(m_index + m_results)) + " of " + xTmp.InnerText;
+                            lblNav.Text = "Viewing " + ((int)(m_index + 1)) + " To " + Math.Min(m_index + m_results, m_totalResults) + " of " + xTmp.InnerText;
                         }
                     }
 
@@ -519,6 +519,9 @@ namespace stmp4
                         string file = "watch-" + xWatch + ".html";
 
                         StreamWriter sw = new StreamWriter(file);
+
+                        //mark of the web: the remote embed markup runs in the internet zone, not the local machine zone
+                        sw.WriteLine("<!-- saved from url=(0014)about:internet -->");
 
                         string template = Properties.Resources.watchText;
 

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using StandInServer;
 using Xunit;
@@ -129,6 +130,38 @@ namespace stmp4.Tests
             {
                 Assert.Equal(new[] { "Checking for updates|", "No updates available|" }, details(again));
             }
+        }
+
+        [Fact]
+        public void AChangeThatFailsToApplyKeepsTheOldStamp()
+        {
+            Logger log = TestEnv.Reset();
+            // no channel list yet, so the first change can't be applied
+            using (frmUpdates form = runUpdate(log))
+            {
+                Assert.Contains("No updates available|", details(form));
+                Assert.False(form.ChannelsUpdated);
+                Assert.Null(TestEnv.Key().GetValue("lastupdate"));
+            }
+        }
+
+        [Fact]
+        public void ClosingDuringAnUpdateStopsIt()
+        {
+            Logger log = TestEnv.Reset();
+            firstRun(log);
+            int unhandled = 0;
+            UnhandledExceptionEventHandler count = (o, e) => unhandled++;
+            AppDomain.CurrentDomain.UnhandledException += count;
+            frmUpdates form = new frmUpdates(log);
+            form.Show();
+            TestEnv.Get<Button>(form, "cmdUpdate").PerformClick();
+            Thread update = TestEnv.Get<Thread>(form, "m_updateThread");
+            form.Close();
+            TestEnv.WaitFor(() => !update.IsAlive);
+            AppDomain.CurrentDomain.UnhandledException -= count;
+            Assert.Equal(0, unhandled);
+            Assert.Equal(1000, TestEnv.Key().GetValue("lastupdate"));
         }
 
         [Fact]

@@ -36,7 +36,7 @@ namespace stmp4.Tests
                 TestEnv.Get<Button>(form, "cmdSearch").PerformClick();
 
                 Assert.Equal("Results for the search nba", text(form, "lblQuery"));
-                Assert.Equal("Viewing 1 To 20 of 2", text(form, "lblNav"));
+                Assert.Equal("Viewing 1 To 2 of 2", text(form, "lblNav"));
                 string page = File.ReadAllText("nav.html");
                 Assert.Single(Regex.Matches(page, "<tr>"));
                 Assert.Contains("<a href=\"http://watch/70013\">", page);
@@ -70,7 +70,7 @@ namespace stmp4.Tests
 
                 shows.SelectedIndex = 0;
                 TestEnv.Get<Button>(form, "cmdSearch").PerformClick();
-                Assert.Equal("Viewing 1 To 20 of 1", text(form, "lblNav"));
+                Assert.Equal("Viewing 1 To 1 of 1", text(form, "lblNav"));
                 TestEnv.Get<Button>(form, "cmdAdvSearch").PerformClick();
                 Assert.False(TestEnv.Get<Panel>(form, "pnlAdvSrch").Visible);
             }
@@ -88,10 +88,10 @@ namespace stmp4.Tests
                 Assert.Equal(20, videosOnPage());
 
                 next.PerformClick();
-                Assert.Equal("Viewing 21 To 40 of 36", text(form, "lblNav"));
+                Assert.Equal("Viewing 21 To 36 of 36", text(form, "lblNav"));
                 Assert.Equal(16, videosOnPage());
                 next.PerformClick();
-                Assert.Equal("Viewing 21 To 40 of 36", text(form, "lblNav"));
+                Assert.Equal("Viewing 21 To 36 of 36", text(form, "lblNav"));
 
                 previous.PerformClick();
                 Assert.Equal("Viewing 1 To 20 of 36", text(form, "lblNav"));
@@ -100,19 +100,19 @@ namespace stmp4.Tests
 
                 TestEnv.Get<Button>(form, "cmdFullMovie").PerformClick();
                 Assert.Equal("Results for the search Full Length Movies", text(form, "lblQuery"));
-                Assert.Equal("Viewing 1 To 20 of 3", text(form, "lblNav"));
+                Assert.Equal("Viewing 1 To 3 of 3", text(form, "lblNav"));
             }
         }
 
         [Theory]
-        [InlineData("tabCategory", "Comedy", "Viewing 1 To 20 of 6")]
-        [InlineData("HOTTOPICS", "Angelina Jolie", "Viewing 1 To 20 of 2")]
-        [InlineData("CELEBRITIES", "Johnny Depp", "Viewing 1 To 20 of 1")]
-        [InlineData("MUSIC", "Madonna", "Viewing 1 To 20 of 2")]
-        [InlineData("MOVIES", "Iron Man", "Viewing 1 To 20 of 2")]
-        [InlineData("SPORTS", "NBA", "Viewing 1 To 20 of 2")]
-        [InlineData("TVSHOWS", "The Simpsons", "Viewing 1 To 20 of 2")]
-        [InlineData("WEBSITES", "YouTube", "Viewing 1 To 20 of 5")]
+        [InlineData("tabCategory", "Comedy", "Viewing 1 To 6 of 6")]
+        [InlineData("HOTTOPICS", "Angelina Jolie", "Viewing 1 To 2 of 2")]
+        [InlineData("CELEBRITIES", "Johnny Depp", "Viewing 1 To 1 of 1")]
+        [InlineData("MUSIC", "Madonna", "Viewing 1 To 2 of 2")]
+        [InlineData("MOVIES", "Iron Man", "Viewing 1 To 2 of 2")]
+        [InlineData("SPORTS", "NBA", "Viewing 1 To 2 of 2")]
+        [InlineData("TVSHOWS", "The Simpsons", "Viewing 1 To 2 of 2")]
+        [InlineData("WEBSITES", "YouTube", "Viewing 1 To 5 of 5")]
         public void BrowseTabFillsItsListOnceAndItsItemsSearch(string tab, string item, string nav)
         {
             using (frmTruveo form = open())
@@ -147,6 +147,7 @@ namespace stmp4.Tests
 
                 Assert.True(e.Cancel);
                 Assert.Contains("player.swf?v=70004", File.ReadAllText("watch-70004.html"));
+                Assert.StartsWith("<!-- saved from url=(0014)about:internet -->", File.ReadAllText("watch-70004.html"));
                 Assert.Equal("Madonna live in concert", text(form, "lblQuery"));
                 Button next = TestEnv.Get<Button>(form, "cmdNext");
                 Assert.Equal("<< Back", next.Text);
